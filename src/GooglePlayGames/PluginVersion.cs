@@ -1,0 +1,12 @@
+namespace GooglePlayGames
+{
+    /// <summary>
+    /// Constants only; the version int, string and minimum GMS core code are read as fixed values.
+    /// </summary>
+    public class PluginVersion
+    {
+        public const int VersionInt = 2306;
+        public const string VersionString = "0.9.02";
+        public const long MinGmsCoreVersionCode = 4452000L;
+    }
+}
