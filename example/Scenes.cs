@@ -107,7 +107,7 @@ public static class Scenes
 
 		PlayController play = Make("Play Controller").AddComponent<PlayController>();
 		play.ig_prefab = Iguana();
-		GameObject rail = Falling(Prefab("Spike Rail"), 0, 0, null);
+		GameObject rail = Falling(Prefab("Spike Rail", "rail 0"), 0, 0, null);
 		rail.AddComponent<SpikeRail>().railsprite = Sprites("rail 0", "rail 1", "rail 2", "rail 3");
 		Box(Make("Spike and Hamster", 0, 0, rail.transform, "spike hamster"), 1.2f, 1.2f, "trap").AddComponent<SpikeWheel>();
 		play.sw_prefab = rail;

@@ -70,11 +70,11 @@ public class GV : MonoBehaviour {
 		max_loot = EncryptedPlayerPrefs.GetInt("max_loot",0);
 		all_dist = EncryptedPlayerPrefs.GetInt("all_dist",0);
 		all_loot = EncryptedPlayerPrefs.GetInt("all_loot",0);						
-		total_hamsters = EncryptedPlayerPrefs.GetInt("all_hamsters",0);			
-		total_flamingos = EncryptedPlayerPrefs.GetInt("all_flamingos",0);			
-		total_giraffes = EncryptedPlayerPrefs.GetInt("all_giraffes",0);			
-		total_camels = EncryptedPlayerPrefs.GetInt("all_camels",0);				
-		total_octopus = EncryptedPlayerPrefs.GetInt("all_octopus",0);	
+		total_hamsters = EncryptedPlayerPrefs.GetInt("total_hamsters",0);			
+		total_flamingos = EncryptedPlayerPrefs.GetInt("total_flamingos",0);			
+		total_giraffes = EncryptedPlayerPrefs.GetInt("total_giraffes",0);			
+		total_camels = EncryptedPlayerPrefs.GetInt("total_camels",0);				
+		total_octopus = EncryptedPlayerPrefs.GetInt("total_octopus",0);	
 		
 		num_achieve = 10;
 		achieved = new int[num_achieve];

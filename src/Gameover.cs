@@ -65,8 +65,8 @@ public class Gameover : UnityEngine.MonoBehaviour
 		if (GV.total_giraffes >= 1000) unlock_achieve(6);
 		if (GV.total_camels >= 1000) unlock_achieve(7);
 		if (GV.total_octopus >= 1000) unlock_achieve(8);
-		// Needs an exact match on level 38.
-		if (GV.done_level == 38) unlock_achieve(9);
+		// Extreme (level max_level) is unlocked once the level before it is done.
+		if (GV.done_level >= GV.max_level - 1) unlock_achieve(9);
 
 		transform.Find("Current Drop").gameObject.GetComponent<UnityEngine.TextMesh>().text = GV.dist.ToString() + "km";
 		transform.Find("Best Drop").gameObject.GetComponent<UnityEngine.TextMesh>().text = GV.max_dist.ToString() + "km";

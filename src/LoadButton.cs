@@ -9,6 +9,8 @@ public class LoadButton : MonoBehaviour {
 	}
 	
 	void OnMouseDown () {
+		Instantiate(blackmask);
+		StartCoroutine(enterPlayroom());
 	}
 	
 	/// <summary>

@@ -1,9 +1,10 @@
 public class PausedSaveButton : UnityEngine.MonoBehaviour
 {
 	/// <summary>
-	/// Does nothing when pressed.
+	/// Saves the current level, which the Load button resumes.
 	/// </summary>
 	private void OnMouseDown()
 	{
+		EncryptedPlayerPrefs.SetInt("level", GV.level);
 	}
 }

@@ -43,7 +43,7 @@ public class PlayController : MonoBehaviour {
 		GV.loot = 0;
 
 		// higher levels have faster obstacles
-		switch (GV.level/3)
+		switch (GV.level/10)
 		{
 		case 2: GV.spd_scale = 1.2f; break;
 		case 1: GV.spd_scale = 1.0f; break;
