@@ -20,20 +20,18 @@ namespace UnityEngine
 		public override bool Equals(object o) { return ReferenceEquals(this, o); }
 		public override int GetHashCode() { return base.GetHashCode(); }
 
-		public static T Instantiate<T>(T original) where T : Object
+		public static Object Instantiate(Object original)
 		{
-			var go = Engine.Clone((original as GameObject) ?? (original as Component).gameObject, null);
-			Engine.Wake(go);
-			return (original is GameObject ? go : (Object)go.GetComponent(original.GetType())) as T;
+			return Instantiate(original, ((GameObject)original).transform.position, Quaternion.identity);
 		}
-		public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object
+		public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
 		{
-			var go = Engine.Clone((original as GameObject) ?? (original as Component).gameObject, null);
+			var go = Engine.Clone((GameObject)original, null);
 			go.transform.position = position;
 			Engine.Wake(go);
-			return (original is GameObject ? go : (Object)go.GetComponent(original.GetType())) as T;
+			return go;
 		}
-		public static void Destroy(Object obj) { Engine.doomed.Add((obj as GameObject) ?? (obj as Component).gameObject); }
+		public static void Destroy(Object obj) { Engine.doomed.Add((GameObject)obj); }
 		public static void DontDestroyOnLoad(Object target) { ((target as GameObject) ?? (target as Component).gameObject).kept = true; }
 	}
 
@@ -57,9 +55,9 @@ namespace UnityEngine
 		public void SetActive(bool value)
 		{
 			if (value == activeSelf) return;
-			if (!value && !prefab) Engine.SendAll(this, "OnDisable");
+			if (!value) Engine.SendAll(this, "OnDisable");
 			activeSelf = value;
-			if (value && !prefab) Engine.SendAll(this, "OnEnable");
+			if (value) Engine.SendAll(this, "OnEnable");
 		}
 
 		public T AddComponent<T>() where T : Component { return (T)AddComponent(typeof(T)); }
