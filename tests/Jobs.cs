@@ -291,12 +291,24 @@ public class Jobs
 	}
 
 	[Fact]
-	public void Online_charts_sign_in_and_take_scores_but_not_in_the_web_demo()
+	public void Online_charts_sign_in_and_take_scores_on_android_and_ios_but_not_in_the_web_demo()
 	{
 		Game.FirstLevel();
 		Assert.Contains("Signin successful", Engine.lines);
 		Game.Do("tap Menu", "wait 0.5", "key Escape", "tap Achievements", "wait 0.5", "tap Leaderboards");
 		Assert.Contains("YOUR_LEADERBOARD_ID_0 111", Engine.lines.Last());
+
+		Game.Launch(seed: Game.Winning);
+		GV.appstore = GV.STORE.ios;
+		Game.Do("wait 1.1");
+		Game.Play(0);
+		Game.Land();
+		int posted = Engine.lines.Count(l => l.StartsWith("Posted to Leaderboard ") && l.EndsWith(" successful"));
+		Assert.Contains("Signin successful", Engine.lines);
+		Assert.Contains("Posted to Leaderboard 9 successful", Engine.lines);
+		Game.Do("tap Menu", "wait 0.5", "key Escape", "tap Achievements", "wait 0.5", "tap Leaderboards");
+		Assert.StartsWith("leaderboards: ", Engine.lines.Last());
+		Assert.Equal(posted, Engine.lines.Last().Split(", ").Length);
 
 		Game.Launch();
 		GV.appstore = GV.STORE.webdemo;

@@ -1,9 +1,7 @@
 // Stand-in for the Play Games service's clients: the interface PlayGamesPlatform calls, the editor's
 // DummyClient that fails every call, and AndroidClient, which signs in and keeps records in memory.
 using System;
-using System.Collections.Generic;
-using System.Linq;
-using UnityEngine;
+using UnityEngine.SocialPlatforms;
 
 namespace GooglePlayGames.BasicApi
 {
@@ -35,34 +33,15 @@ namespace GooglePlayGames.BasicApi.Multiplayer
 
 namespace GooglePlayGames.Android
 {
+	/// <summary>Signs in and keeps records in memory, as the engine's built-in platform does: it hands on to it.</summary>
 	public class AndroidClient : GooglePlayGames.BasicApi.IPlayGamesClient
 	{
-		private readonly HashSet<string> unlocked = new HashSet<string>();
-		private readonly Dictionary<string, long> best = new Dictionary<string, long>();
+		private readonly Local records = new Local();
 
-		public void Authenticate(Action<bool> callback) { callback(true); }
-
-		public void UnlockAchievement(string achievementId, Action<bool> callback)
-		{
-			unlocked.Add(achievementId);
-			callback(true);
-		}
-
-		public void SubmitScore(string leaderboardId, long score, Action<bool> callback)
-		{
-			long old;
-			if (!best.TryGetValue(leaderboardId, out old) || score > old) best[leaderboardId] = score;
-			callback(true);
-		}
-
-		public void ShowAchievementsUI()
-		{
-			Debug.Log("achievements unlocked: " + (unlocked.Count == 0 ? "none" : string.Join(", ", unlocked.OrderBy(id => id))));
-		}
-
-		public void ShowLeaderboardUI()
-		{
-			Debug.Log("leaderboards: " + (best.Count == 0 ? "none" : string.Join(", ", best.OrderBy(p => p.Key).Select(p => p.Key + " " + p.Value))));
-		}
+		public void Authenticate(Action<bool> callback) { records.Authenticate(callback); }
+		public void UnlockAchievement(string achievementId, Action<bool> callback) { records.ReportProgress(achievementId, 100, callback); }
+		public void SubmitScore(string leaderboardId, long score, Action<bool> callback) { records.ReportScore(score, leaderboardId, callback); }
+		public void ShowAchievementsUI() { records.ShowAchievementsUI(); }
+		public void ShowLeaderboardUI() { records.ShowLeaderboardUI(); }
 	}
 }
