@@ -6,6 +6,7 @@ public class NextPage : MonoBehaviour {
 	
 	private Vector3 mD = Vector3.zero;
 	private Vector3 mU = Vector3.zero;
+	private bool clicked;
 	
 	void Update () {
 		if (Input.GetMouseButtonDown(0)) {
@@ -16,13 +17,15 @@ public class NextPage : MonoBehaviour {
 			// A left swipe longer than 30% of screen width advances a page. Tapping this object
 			// does too.
 			float d = mD.x - mU.x;
-			if (d > Screen.width*0.3) {
+			if (d > Screen.width*0.3 && !clicked) {
 				panel.GetComponent<PanelControl>().NextPage();
 			}
+			clicked = false;
 		}
 	}
 	
 	void OnMouseDown () {
+		clicked = true;
 		panel.GetComponent<PanelControl>().NextPage();
 	}
 	

@@ -6,6 +6,7 @@ public class PrevPage : MonoBehaviour {
 	
 	private Vector3 mD = Vector3.zero;
 	private Vector3 mU = Vector3.zero;
+	private bool clicked;
 	
 	void Update () {
 		if (Input.GetMouseButtonDown(0)) {
@@ -15,13 +16,15 @@ public class PrevPage : MonoBehaviour {
 			mU = Input.mousePosition;
 			// A right swipe longer than 30% of screen width goes back a page.
 			float d = mU.x - mD.x;
-			if (d > Screen.width*0.3) {
+			if (d > Screen.width*0.3 && !clicked) {
 				panel.GetComponent<PanelControl>().PrevPage();
 			}
+			clicked = false;
 		}
 	}
 	
 	void OnMouseDown () {
+		clicked = true;
 		panel.GetComponent<PanelControl>().PrevPage();
 	}
 	

@@ -27,9 +27,7 @@ public class UFO : MonoBehaviour {
 		else if (state == 1) {
 			// Alpha rises by 0.02 per frame, not per second, so fading speed follows frame rate.
 			ray.color += new Color(0,0,0,0.02f);
-			// This exact float compare may never hold; Color's alpha is clamped when drawn, but
-			// the stored value is not.
-			if (ray.color.a == 1) state = 2;
+			if (ray.color.a >= 1) state = 2;
 		}
 
 
