@@ -138,10 +138,10 @@ public class AchievePanelControl : PanelControl {
         moving = true;
         Vector3 orgpos = transform.position;
         // 14.4 is one page width; ten steps of 1.44 each reach it exactly.
-        Vector3 newpos = orgpos + (new Vector3((float)dir*14.4f,0,0));
+        Vector3 newpos = orgpos + new Vector3(dir*14.4f,0,0);
         for (int i=1; i<=10; i++) {
             // Lerp from the fixed start point, so the panel ends exactly on newpos with no drift.
-            transform.position = Vector3.Lerp(orgpos, newpos, (float)i/10f);
+            transform.position = Vector3.Lerp(orgpos, newpos, i/10f);
             yield return new WaitForSeconds(0.01f);
         }
         moving = false;

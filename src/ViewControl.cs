@@ -21,7 +21,7 @@ public class ViewControl : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 		localCamera = Camera.main;
-	    gameAR = (float)game_H / (float)game_W;
+	    gameAR = (float)game_H / game_W;
 		
 		change_camera_view();
 	}
@@ -45,7 +45,7 @@ public class ViewControl : MonoBehaviour {
 		prev_screen_H = Screen.height;
 		prev_screen_W = Screen.width;
 		
-		float phoneAR = (float)Screen.height / (float)Screen.width;
+		float phoneAR = (float)Screen.height / Screen.width;
 		float targetH;
 		// Screen taller than the game: keep full width and extend height. Example: 1080x2340 gives
 		// phoneAR 2.17 > 1.78, so targetH 2340 and size 11.7. Otherwise height stays 1920 (size
