@@ -2,7 +2,7 @@ using UnityEngine;
 using System.Collections;
 
 /// <summary>
-/// Toggle button for an IToggleSetting. The setting registers itself through getSetting.
+/// Toggle button for an IToggleSetting. The setting registers itself through setSetting.
 /// </summary>
 public class ClickSticky : MonoBehaviour {
 	public Sprite onSprite;
@@ -27,7 +27,7 @@ public class ClickSticky : MonoBehaviour {
 	/// <summary>
 	/// Shows the sprite matching the setting's current state.
 	/// </summary>
-	public void getSetting (IToggleSetting s) {
+	public void setSetting (IToggleSetting s) {
 		setting = s;
 		if (s.isTurnedOn()) {
 			render.sprite = onSprite;

@@ -242,7 +242,7 @@ public class PlayController : MonoBehaviour {
 		float col_dx = 1.5f;
 		float start_x_to_center = col_dx*(num_cols-1)*0.5f; // x of left column
 
-		float[] borad_x = new float[num_rows];
+		float[] board_x = new float[num_rows];
 		int temp = Random.Range (0, 4); 
 		float a = 5 - start_x_to_center;
 		float b;
@@ -256,10 +256,10 @@ public class PlayController : MonoBehaviour {
 		for (int i = 0; i < num_rows; ++i) {
 			switch(temp)
 			{
-			case 0: borad_x[i] = a*Mathf.Sin(b*i); break; 
-			case 1: borad_x[i] = -a*Mathf.Sin(b*i); break; 
-			case 2: borad_x[i] = a*Mathf.Cos(b*i); break; 
-			case 3: borad_x[i] = -a*Mathf.Cos(b*i); break; 
+			case 0: board_x[i] = a*Mathf.Sin(b*i); break; 
+			case 1: board_x[i] = -a*Mathf.Sin(b*i); break; 
+			case 2: board_x[i] = a*Mathf.Cos(b*i); break; 
+			case 3: board_x[i] = -a*Mathf.Cos(b*i); break; 
 			}
 		}
 
@@ -288,7 +288,7 @@ public class PlayController : MonoBehaviour {
 		for (int i=0; i<num_rows; ++i) {
 			gem_y = stage_top_y - (i+0.5f)*row_dy;
 			for (int j=0; j<num_cols; ++j) {
-				gem_x = borad_x[i] - start_x_to_center + j*col_dx;
+				gem_x = board_x[i] - start_x_to_center + j*col_dx;
 				Instantiate (gem_prefab, new Vector3(gem_x, gem_y, 0), Quaternion.identity);
 			}
 		}
@@ -305,11 +305,11 @@ public class PlayController : MonoBehaviour {
 		// Two columns plus one column of space around the centre; gems are mirrored across x = 0.
 		float start_x_to_center = col_dx*1.5f;
 
-	    float[] borad_x = new float[num_rows];
+	    float[] board_x = new float[num_rows];
 		float x_range = 5 - start_x_to_center;
 		float b = Mathf.PI/(num_rows-1);
 		for (int i = 0; i < num_rows; ++i) {
-			borad_x[i] = x_range*Mathf.Sin(b*i) + start_x_to_center;
+			board_x[i] = x_range*Mathf.Sin(b*i) + start_x_to_center;
 		}
 
 		float gem_x;
@@ -317,7 +317,7 @@ public class PlayController : MonoBehaviour {
 		for (int i=0; i<num_rows; ++i) {
 			gem_y = stage_top_y - (i+0.5f)*row_dy;
 			for (int j=0; j<num_cols; ++j) {
-				gem_x = borad_x[i] - j*col_dx;
+				gem_x = board_x[i] - j*col_dx;
 				Instantiate (gem_prefab, new Vector3(gem_x, gem_y, 0), Quaternion.identity);
 				Instantiate (gem_prefab, new Vector3(-gem_x, gem_y, 0), Quaternion.identity);
 			}

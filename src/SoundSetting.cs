@@ -6,7 +6,7 @@ using UnityEngine;
 public class SoundSetting : MonoBehaviour, IToggleSetting {
 	// Use this for initialization
 	public void Start () {
-		GetComponent<ClickSticky>().getSetting(this);
+		GetComponent<ClickSticky>().setSetting(this);
 	}
 	
 	/// <summary>

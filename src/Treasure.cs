@@ -37,8 +37,8 @@ public class Treasure : MonoBehaviour {
 				// Pushed 1 unit along z so the effects sit behind the chest.
 				Instantiate(explosion[i], transform.position+new Vector3(0,0,1), Quaternion.identity);
 			}
-			GameObject ps = Instantiate (textblast, transform.position, Quaternion.identity) as GameObject;
-			ps.GetComponent<TextMesh>().text = "$"+coin_num.ToString();
+			GameObject blast = Instantiate (textblast, transform.position, Quaternion.identity) as GameObject;
+			blast.GetComponent<TextMesh>().text = "$"+coin_num.ToString();
 		}
 		
 	} // OnTriggerEnter2D
